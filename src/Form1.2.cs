@@ -621,11 +621,11 @@ namespace DMM_Viewer3
         }//END StoptoolStripButton6_Click
 
         /// <summary>
-        /// This fills the Range box for the primary control (PrisSec 0) or the secondary control
-        /// (PrisSec 1). Model-specific labels follow each meter's full-scale steps, and the first
-        /// item is always "Auto" or "None" because the selection is reset to index 0.
+        /// This lists the ranges of a function on a model for the Range boxes. Model-specific
+        /// labels follow each meter's full-scale steps, and the first item is always "Auto" or
+        /// "None" because the selection is reset to index 0.
         /// </summary>
-        private void CreatRangeBoxItem(int model, int func, int PrisSec)
+        private List<string> GetRangeList(int model, int func)
         {
             List<string> RangeList = new List<string>();
 
@@ -810,7 +810,7 @@ namespace DMM_Viewer3
                     {
                         if ((InputRCbox1.SelectedIndex == 1) || (InputRCbox2.SelectedIndex == 1))
                         {
-                            RangeList.Add("500uA");
+                            RangeList.Add("500µA");
                             RangeList.Add("5mA");
                             RangeList.Add("50mA");
                             RangeList.Add("500mA");
@@ -857,6 +857,17 @@ namespace DMM_Viewer3
                     }
                     break;
             } //END switch
+
+            return RangeList;
+        }//END GetRangeList
+
+        /// <summary>
+        /// This fills the Range box for the primary control (PrisSec 0) or the secondary control
+        /// (PrisSec 1) from GetRangeList.
+        /// </summary>
+        private void CreatRangeBoxItem(int model, int func, int PrisSec)
+        {
+            List<string> RangeList = GetRangeList(model, func);
 
             if (PrisSec == 1)
             {

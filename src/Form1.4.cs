@@ -73,7 +73,7 @@ namespace DMM_Viewer3
         {
             string dirpath = "";
 
-            // The folder name is the date and time, "Manual" with free editing, or a base name
+            // The folder name is the date and time, a name typed by hand, or a base name
             // plus a counter. LogPath plus that name is the log folder.
             if (radioButton8.Checked == true) 
             {
@@ -83,7 +83,6 @@ namespace DMM_Viewer3
             }
             else if (radioButton9.Checked == true) 
             {
-                textBox3.Text = "Manual";
                 textBox3.Enabled = true;
             }
             else 
@@ -108,6 +107,8 @@ namespace DMM_Viewer3
 
         private void radioButton9_CheckedChanged(object sender, EventArgs e)
         {
+            // "Manual" is offered when this choice is made; the name typed after it is kept.
+            if (radioButton9.Checked) textBox3.Text = "Manual";
             LogDataDirPath = GetLogDataDirPath();
         }
 

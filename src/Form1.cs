@@ -46,9 +46,9 @@ namespace DMM_Viewer3
 
         private string[] FuncString =
         {
-            "DC V", "DC I", "AC V", "AC I", "Ohms",
-            "4 Ohms", "Fre", "Per", "Cap", "Cont",
-            "Diode","Tempe","Sensor"
+            "DC V", "AC V", "DC I", "AC I", "Ohms",
+            "4-Wire OHM", "Fre", "Per", "Cont", "Diode",
+            "Temperature", "Cap"
         };
 
         private string[] FilterTypeString =
@@ -58,29 +58,31 @@ namespace DMM_Viewer3
 
         private string[] Para_ReadData_Buf =
         {
-            "1",        //  0:Function No.
-            "1",        //  1:Range X1.Auto
-            "0.00000",  //  2:REL val
-            "2",        //  3:Speed 200ms 
-            "0",        //  4:Ohms Method
+            "1",        //  0:Function 1st
+            "1",        //  1:Range Auto 1st (1/0)
+            "0.00000",  //  2:Range 1st
+            "2",        //  3:Speed
+            "0",        //  4:Input resistance index
             "0",        //  5:IN Jack
             "0",        //  6:Temperture Sensor
-            "0",        //  7:Function
-            "0",        //  8:Range X1.Auto
-            "0.00000",  //  9:REL val
-            "0",        // 10:Math Function
-            "0",        // 11:Min HOLD ON/OFF
-            "0",        // 12:Max HOLD ON/OFF
+            "0",        //  7:Function 2nd
+            "1",        //  8:Range Auto 2nd (1/0)
+            "0.00000",  //  9:Range 2nd
+            "0",        // 10:Math Function (rel included)
+            "0",        // 11:Min/Max HOLD
+            "0.00000",  // 12:REL reference
             "0",        // 13:Hold reference
             "0.00000",  // 14:dBm Ref.R
             "0",        // 15:dB method
-            "0.00000",  // 16:Lower value
-            "0.00000",  // 17:Upper value
-            "0.00000",  // 18:REF 10%
-            "0.00000",  // 19:REF 90%
-            "1",        // 20:Filter ON/OFF
-            "0",        // 21:Filter Type
-            "10",       // 22:Filter Count
+            "0.00000",  // 16:dB reference
+            "0.00000",  // 17:Lower value
+            "0.00000",  // 18:Upper value
+            "0.00000",  // 19:mx+b M
+            "0.00000",  // 20:mx+b B
+            "0.00000",  // 21:REF %
+            "1",        // 22:Filter ON/OFF
+            "0",        // 23:Filter Type
+            "10",       // 24:Filter Count
         };
 
         private string[] Para_SetCmd_Buf =
@@ -196,6 +198,141 @@ namespace DMM_Viewer3
 
         private bool GetExtTrigFlag = false;    // External trigger input flag
         private bool WaitExtTrigFlag = false;   // External trigger waiting flag
+
+        private MessageBasedSession mbSession;  // VISA session of the running exchange
+        private bool FormLoadFlag = false;      // True once Form1_Load has run
+        private bool StopFlag = false;          // Ends the timer2 measuring loop
+        private bool ParaSetFlag = false;       // Send Para_SetCmd_Buf
+        private bool ParaReadFlag = false;      // Read the parameters
+
+        private int Timer2IntervalTolerance = 50;   // Pause after each set command and margin of the interval (ms)
+        private double Timer2ElapsedTime = 0;       // Time since the last reading (ms)
+
+        private string LogPath;                 // Folder of the log folders
+        private string LogDataDirName = "Log";  // Base name of the counted log folders
+        private int LogDataDirCount = 1;        // Counter of the log folder name
+        private string LogDataDirPath;          // Log folder of the run
+        private int LogDataCount = 0;           // Readings in the current log file
+        private int LogDataSeparateCount = 10000;   // Readings per log file
+        private int LogDataFileCount = 1;       // Number of the current log file
+
+        private double MathMinValue = 0;
+        private double MathMaxValue = 0;
+        private double MathAvgValue = 0;
+        private double MathTotalValue = 0;
+        private const double INFVlaue = 9.9E+37;    // Overload value
+
+        private string textTemp;                // Text of a box when it got the focus
+
+        // Log view
+        private List<string> LogDataList = new List<string>();      // Data lines of the log files
+        private List<string> LogDataInfoList = new List<string>();  // Header lines of the log files
+        private List<string> yList1 = new List<string>();           // 1ST values of the page
+        private List<string> yList2 = new List<string>();           // 2ND values of the page
+        private double[] X_axis = new double[2];                    // First and last row of the page
+        private double[][] Y_axis = { new double[2], new double[2] };   // Min and max of each channel
+        private ScottPlot.Plottables.SignalXY[] MySignal = new ScottPlot.Plottables.SignalXY[2];
+        private ScottPlot.Plottables.BarPlot MyBarPlot;
+        private ScottPlot.Statistics.Histogram MyHistogram;
+        private ScottPlot.Plottables.SignalXY MyHistSignal;
+        private List<int> yHistoList = new List<int>();             // Count of each histogram class
+        private ScottPlot.Plottables.AxisLine[] PlottableBeingDragged = new ScottPlot.Plottables.AxisLine[2];  // 0:Trend chart 1:Histogram
+
+        private string[] Meas_ReadCmd_Buf = new string[6];
+        private string[] Meas_ReadCmdDefault_Buf =
+        {
+            "read1?",       // 0:Value 1st
+            "rang1:auto?",  // 1:Range Auto 1st (1/0)
+            "rang1?",       // 2:Range 1st
+            "read2?",       // 3:Value 2nd
+            "rang2:auto?",  // 4:Range Auto 2nd (1/0)
+            "rang2?",       // 5:Range 2nd
+        };
+
+        // Queries of the Para_ReadData_Buf slots, in slot order
+        private string[] Para_ReadCmd_Buf =
+        {
+            "func1?",           //  0:Function 1st
+            "rang1:auto?",      //  1:Range Auto 1st
+            "rang1?",           //  2:Range 1st
+            "rate?",            //  3:Speed
+            "inp:imp:auto?",    //  4:Input resistance
+            "inp:jack?",        //  5:IN Jack
+            "temp:rtd:type?",   //  6:Temperture Sensor
+            "func2?",           //  7:Function 2nd
+            "rang2:auto?",      //  8:Range Auto 2nd
+            "rang2?",           //  9:Range 2nd
+            "calc:func?",       // 10:Math Function (rel included)
+            "calc:mm:stat?",    // 11:Min/Max HOLD
+            "calc:rel:ref?",    // 12:REL reference
+            "calc:hold:ref?",   // 13:Hold reference
+            "calc:dbm:ref?",    // 14:dBm Ref.R
+            "calc:db:meth?",    // 15:dB method
+            "calc:db:ref?",     // 16:dB reference
+            "calc:lim:low?",    // 17:Lower value
+            "calc:lim:upp?",    // 18:Upper value
+            "calc:math:mmf?",   // 19:mx+b M
+            "calc:math:mbf?",   // 20:mx+b B
+            "calc:math:perc?",  // 21:REF %
+            "filt:stat?",       // 22:Filter ON/OFF
+            "filt:type?",       // 23:Filter Type
+            "filt:coun?",       // 24:Filter Count
+        };
+
+        // Command keywords of the functions 1 to 12, as the meter also answers them
+        private string[] FuncKeyString =
+        {
+            "volt:dc", "volt:ac", "curr:dc", "curr:ac", "res",
+            "fres", "freq", "per", "cont", "diod",
+            "temp", "cap"
+        };
+
+        // 2nd functions allowed with function n (row n), in FindFunc2ItemIndex's order
+        private string[][] Func2NDString =
+        {
+            new string[] { "Off" },
+            new string[] { "Off", "DC I", "AC V", "AC I" },
+            new string[] { "Off", "AC I", "DC V", "DC I", "Fre" },
+            new string[] { "Off", "DC V", "AC V", "AC I" },
+            new string[] { "Off", "AC V", "DC V", "DC I", "Fre" },
+            new string[] { "Off" },
+            new string[] { "Off" },
+            new string[] { "Off", "AC V", "AC I" },
+            new string[] { "Off", "AC V", "AC I" },
+        };
+
+        private string[] MathFuncString =
+        {
+            "Off", "dB", "dBm", "Compare", "mx+b", "Invert", "Percent", "Hold"
+        };
+
+        // Math function keywords of "calc:func", in MathFuncString's order
+        private string[] MathKeyString =
+        {
+            "off", "db", "dbm", "comp", "mxb", "inv", "ref", "hold"
+        };
+
+        // dBm reference resistances (Ω)
+        private string[] dBmRString =
+        {
+            "50", "75", "93", "110", "124", "125", "135", "150", "250", "300", "500", "600", "800", "900", "1000", "1200", "8000"
+        };
+
+        // Hold sensitivities (%)
+        private string[] HoddPercentString =
+        {
+            "0.01", "0.1", "1", "10"
+        };
+
+        private string[] SpeedKeyString = { "s", "m", "f" };               // Slow, medium, fast
+        private string[] InJackKeyString = { "volt", "curr", "curr10" };   // Voltage, current, 10A jack
+        private string[] SensorKeyString = { "pt100", "pt1000" };
+        private string[] FilterKeyString = { "simp", "adv", "mov" };       // FilterTypeString's order
+
+        public Form1()
+        {
+            InitializeComponent();
+        }
 
         //------------------------------------------------------------
         // Parameter data buffer to measurement value change
@@ -529,7 +666,7 @@ namespace DMM_Viewer3
         private void ChangeDataToIndex(int type)
         {
             // type 0 converts the strings read from the instrument into combo box indexes, and any
-            // other type captures the current controls. Para_ReadData_Buf has 23 entries laid out
+            // other type captures the current controls. Para_ReadData_Buf has 25 entries laid out
             // differently from the 30-entry setting buffer, so slots map across by number rather
             // than by position.
             if (type == 0)
@@ -611,8 +748,7 @@ namespace DMM_Viewer3
                 }
 
                 Para_SetData_Buf[28] = FindFilterType(Para_ReadData_Buf[M_9052]).ToString(); //Filter Type
-                // Parsing and reformatting normalises the count, for example "010" to "10". Read
-                // index 24 lies past the end of the 23-entry Para_ReadData_Buf.
+                // Parsing and reformatting normalises the count, for example "010" to "10".
                 Para_SetData_Buf[29] = int.Parse(Para_ReadData_Buf[24]).ToString();          //Filter Count
 
             }
