@@ -122,7 +122,7 @@ namespace NationalInstruments.Visa
             }
             else if (!key.StartsWith("*"))
             {
-                State[key] = value;
+                State[key] = value.ToUpperInvariant();
             }
         }
 
