@@ -57,6 +57,11 @@ namespace DMM_Viewer3.Tests
             {
                 Form1 form = App.Open();
                 form.Connect();
+                // Nothing changed: nothing is sent, so the read-back does not reset the interval
+                form.Get<NumericUpDown>("numericUpDown7").Value = 0.5m;
+                form.Get<Button>("button1").PerformClick();
+                Assert.Equal(0.5m, form.Get<NumericUpDown>("numericUpDown7").Value);
+
                 form.Select("FuncCbox1", "DC I");
                 form.Select("RangeCbox1", "100mA");
                 form.Select("SpeedCbox1", "40/s");
