@@ -649,7 +649,7 @@ namespace DMM_Viewer3
                 {
                     // The zoom is widened to whole bars. Xmin is the left edge of the first bar
                     // that reaches past the dragged left limit. Xmax is the right edge of the
-                    // first bar that starts beyond the dragged right limit.
+                    // last bar that starts before the dragged right limit.
                     if (axisLimits.Left < MyBarPlot.Bars[X].Rect.XRange.Max)
                     {
                         break;
@@ -663,7 +663,7 @@ namespace DMM_Viewer3
                         break;
                     }
                 }
-                double Xmax = MyBarPlot.Bars[X].Rect.XRange.Max;
+                double Xmax = MyBarPlot.Bars[X - 1].Rect.XRange.Max;
                 // Y always spans the full range of counts, from the smallest to the largest,
                 // whatever Y range the rectangle covered.
                 double Ymin = MyHistogram.Counts.Min();
