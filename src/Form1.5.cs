@@ -34,9 +34,9 @@ namespace DMM_Viewer3
                     MessageBox.Show("HighScale must be greater than LowScale", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     XScaleHiText.Text = textTemp;
                 }
-                // The upper X limit cannot go past the number of readings kept, shown in
-                // TrendSizeNum.
-                if (double.Parse(XScaleHiText.Text) > (int)TrendSizeNum.Value)
+                // The upper X limit cannot go past the page's window: its first row plus the
+                // number of readings kept, shown in TrendSizeNum.
+                if (double.Parse(XScaleHiText.Text) > X_axis[0] - 1 + (int)TrendSizeNum.Value)
                 {
                     MessageBox.Show("HighScale must be less than RecentSize", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     XScaleHiText.Text = textTemp;
