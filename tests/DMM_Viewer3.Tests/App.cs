@@ -55,7 +55,8 @@ namespace DMM_Viewer3.Tests
         public static void Type(this Form1 form, string box, string text)
         {
             form.Call(box + "_Enter", null, EventArgs.Empty);
-            form.Get<Control>(box).Text = text;
+            object item = form.Get<object>(box);   // a Control or a ToolStripItem
+            item.GetType().GetProperty("Text").SetValue(item, text);
             form.Call(box + "_KeyDown", null, new KeyEventArgs(Keys.Return));
         }
 
