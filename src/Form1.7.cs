@@ -204,7 +204,7 @@ namespace DMM_Viewer3
                     return i;
                 }
             }
-            return ranges.Count - 1;
+            return Math.Max(0, ranges.Count - 1);
         }
 
         private int FindSpeed(int func, string text)
