@@ -19,11 +19,15 @@ namespace DMM_Viewer3.Tests
             return path;
         }
 
-        // The main window, shown with its log path in a fresh folder and no meter connected
+        // The main window, shown with its log path in a fresh folder and no meter connected;
+        // the meter is put back to DC V, auto range, medium speed, no 2nd function, math, rel or filter
         public static Form1 Open(string model = "8351")
         {
             Environment.SetEnvironmentVariable("DMM_MODEL", model);
             Environment.SetEnvironmentVariable("DMM_RESOURCE", "ASRL1::INSTR");
+            Environment.SetEnvironmentVariable("DMM_READINGS", null);
+            GlobalSettings.Comm_Port = "ASRL1::INSTR";
+            Meter("conf1:volt:dc;conf2:off;rate m;calc:func off;filt:stat 0;trig:sour imm");
             GlobalSettings.ConnectFlag = false;
             GlobalSettings.MachineID = 0;
             Properties.Settings.Default.SaveLogPath = NewFolder();

@@ -16,10 +16,8 @@ namespace DMM_Viewer3.Tests
         // 0.1 s interval, end after count readings (0: at Stop)
         static Form1 Open(string model, int count, params string[] readings)
         {
-            App.Readings(readings);
             Form1 form = App.Open(model);
-            GlobalSettings.Comm_Port = "ASRL1::INSTR";
-            App.Meter("conf1:volt:dc;conf2:off;rate m;trig:sour imm");
+            if (readings.Length > 0) App.Readings(readings);
             form.Connect();
             Set(form, "numericUpDown7", 0.1m);
             if (count > 0)

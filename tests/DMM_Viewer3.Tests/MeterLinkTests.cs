@@ -14,7 +14,6 @@ namespace DMM_Viewer3.Tests
             Ui.Run(() =>
             {
                 Form1 form = App.Open("8352");
-                GlobalSettings.Comm_Port = "ASRL1::INSTR";
                 App.Meter("conf1:volt:ac 2");
                 App.Meter("rate f");
 
@@ -165,7 +164,6 @@ namespace DMM_Viewer3.Tests
             Ui.Run(() =>
             {
                 Form1 form = App.Open(model);
-                GlobalSettings.Comm_Port = "ASRL1::INSTR";
                 App.Meter("filt:type simp");
                 App.Meter("calc:dbm:ref 600");
                 App.Meter("calc:func dbm");
@@ -174,7 +172,6 @@ namespace DMM_Viewer3.Tests
                 Assert.Equal(filterType, form.Get<ComboBox>("FilterCbox").Text);
                 Assert.Equal("dBm", form.Get<ComboBox>("MathFuncCbox").Text);
                 Assert.Equal("600", form.Get<ComboBox>("MathdBCbox").Text);
-                App.Meter("calc:func off");
                 form.Close();
             });
             Assert.Empty(Dialogs.Messages);
