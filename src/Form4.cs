@@ -15,6 +15,7 @@ namespace DMM_Viewer3
 
         private void button1_Click(object sender, EventArgs e)
         {
+            textBox2.Clear();
             try
             {
                 textBox2.Text = GlobalSettings.Exchange(textBox1.Text.Trim());

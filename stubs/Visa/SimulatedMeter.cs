@@ -101,6 +101,13 @@ namespace NationalInstruments.Visa
                 {
                     State["rang" + n] = value;
                 }
+                // The 1st function's configuration ends rel and the math function, all but dBm:
+                // the program sends "calc:func dbm" only when dBm is not on already
+                if (n == "1")
+                {
+                    Rel = false;
+                    State["calc:func"] = (State["calc:func"] == "DBM") ? "DBM" : "OFF";
+                }
             }
             else if (key == "calc:func")
             {

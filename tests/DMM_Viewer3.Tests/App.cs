@@ -30,6 +30,7 @@ namespace DMM_Viewer3.Tests
             Meter("conf1:volt:dc;conf2:off;rate m;calc:func off;filt:stat 0;trig:sour imm");
             GlobalSettings.ConnectFlag = false;
             GlobalSettings.MachineID = 0;
+            GlobalSettings.VisaTimeOut = "5000";
             Properties.Settings.Default.SaveLogPath = NewFolder();
             Form1 form = new Form1();
             form.Show();

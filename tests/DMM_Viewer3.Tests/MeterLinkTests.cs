@@ -91,6 +91,16 @@ namespace DMM_Viewer3.Tests
                 Assert.Equal("Compare", form.Get<ComboBox>("MathFuncCbox").Text);
                 Assert.True(form.Get<CheckBox>("RelChk1").Checked);
                 Assert.Equal("5.00000E-01", form.Get<TextBox>("RelText1").Text);
+
+                // Rel off beside Compare, then the math function off beside Rel
+                form.Get<CheckBox>("RelChk1").Checked = false;
+                form.Get<Button>("button1").PerformClick();
+                Assert.Equal(("COMP", "Compare", false), (App.Meter("calc:func?"), form.Get<ComboBox>("MathFuncCbox").Text, form.Get<CheckBox>("RelChk1").Checked));
+                form.Get<CheckBox>("RelChk1").Checked = true;
+                form.Get<Button>("button1").PerformClick();
+                form.Select("MathFuncCbox", "Off");
+                form.Get<Button>("button1").PerformClick();
+                Assert.Equal(("REL,OFF", "Off", true), (App.Meter("calc:func?"), form.Get<ComboBox>("MathFuncCbox").Text, form.Get<CheckBox>("RelChk1").Checked));
                 form.Close();
             });
             Assert.Empty(Dialogs.Messages);

@@ -46,10 +46,11 @@ namespace DMM_Viewer3.Tests
         [Fact]
         public void ThreeClicksOnTheMenuBarOpenTheMeterConsoleWhileConnected()
         {
-            string[] replies = new string[3];
+            string[] replies = new string[4];
             Ui.Run(() =>
             {
                 Form1 form = App.Open("9042");
+                GlobalSettings.VisaTimeOut = "1000";   // the unknown query times out sooner
                 MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
                 for (int i = 0; i < 3; i++)
                 {
@@ -59,7 +60,7 @@ namespace DMM_Viewer3.Tests
                 form.Connect();
                 Dialogs.ExpectForm("Form4", f =>
                 {
-                    string[] commands = { "*IDN?", "conf1:volt:ac", "func1?" };
+                    string[] commands = { "*IDN?", "bogus:cmd?", "conf1:volt:ac", "func1?" };
                     for (int i = 0; i < commands.Length; i++)
                     {
                         Dialogs.Find<TextBox>(f, "textBox1").Text = commands[i];
@@ -74,8 +75,8 @@ namespace DMM_Viewer3.Tests
                 }
                 form.Close();
             });
-            Assert.Equal(new[] { "SIMULATED,DMM9042,000000,1.0", "", "VOLT:AC" }, replies);
-            Assert.Empty(Dialogs.Messages);
+            Assert.Equal(new[] { "SIMULATED,DMM9042,000000,1.0", "", "", "VOLT:AC" }, replies);
+            Assert.Equal(new[] { "VISA: timeout expired before the meter replied." }, Dialogs.Messages);
         }
     }
 }
