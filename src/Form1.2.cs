@@ -374,15 +374,6 @@ namespace DMM_Viewer3
                 {
                     Timer2ElapsedTime = ts2.TotalMilliseconds;
                 }
-                
-                if(GlobalSettings.MachineID < M_9041) //8846A/8849A
-                {
-                    // For models below M_9041 the interval is forced to Timer2IntervalTolerance,
-                    // which replaces the value from GetTimerInterval. TrigTimeStamp is then reset
-                    // after each read, so the spacing counts from the end of a read. For other
-                    // models it counts from the trigger stamp set inside the read.
-                    Timer2IntervalTime = Timer2IntervalTolerance;
-                }
 
                 if (StartFlag == true)
                 {
@@ -391,6 +382,8 @@ namespace DMM_Viewer3
                         if (Timer2ElapsedTime >= Timer2IntervalTime)
                         {
                             SCPI_Communications(1, StartFlag);
+                            // Below M_9041 the interval counts from the end of a read; other
+                            // models count from the trigger stamp set inside the read.
                             if (GlobalSettings.MachineID < M_9041)
                             {
                                 TrigTimeStamp = DateTime.Now;
@@ -499,6 +492,7 @@ namespace DMM_Viewer3
 
                 LogDataCount = 0;
                 LogDataTotalCount = 0;
+                LogDataFileCount = 1;
                 // The directory count is taken before the path is built, since GetLogDataDirPath
                 // uses it.
                 LogDataDirCount = FindLogDataDirCount();
@@ -603,6 +597,7 @@ namespace DMM_Viewer3
                 }
 
                 timer2.Enabled = false;
+                pictureBox1.Invalidate();   // drawn once more with the run's final values
 
                 // Models below M_9041 are put back to internal trigger with "trig:auto 0" so the
                 // meter stops free-running after logging. The 100 ms pause lets the command

@@ -442,7 +442,7 @@ namespace DMM_Viewer3
 			{
 				result = -6;
 			}
-			else if (str.Contains("m"))
+			else if (str.Contains("m") && str != "dBm")
 			{
 				result = -3;
 			}

@@ -142,11 +142,11 @@ namespace DMM_Viewer3.Tests
         }
 
         [Fact]
-        public void OverloadReadingsPlotAsNinePointNineE37()
+        public void ReadingsPlotInTheirUnitAndOverloadAsNinePointNineE37()
         {
-            WithLog(Log(20, true, i => i + ",2024/05/01 10:00:00," + (i == 5 ? "OverLoad" : "+1.00000") + ",VDC,"
-                + (i == 6 ? "OverLoad" : "+2.0000") + ",mVAC"), form => Assert.Equal(new[] { 9.9E+37, 9.9E+37 },
-                    Trend(form).Plot.GetPlottables<SignalXY>().Select(s => s.Data.GetAxisLimits().Top)));
+            WithLog(Log(20, true, i => i + ",2024/05/01 10:00:00," + (i == 5 ? "OverLoad" : "+1.00000") + ",dBm,"
+                + (i == 6 ? "OverLoad" : "+2.0000") + ",mVAC"), form => Assert.Equal(new[] { (1.0, 9.9E+37), (0.002, 9.9E+37) },
+                    Trend(form).Plot.GetPlottables<SignalXY>().Select(s => (s.Data.GetAxisLimits().Bottom, s.Data.GetAxisLimits().Top))));
         }
 
         [Fact]
@@ -210,6 +210,11 @@ namespace DMM_Viewer3.Tests
                 Assert.Equal("+1.0000E-03", Text(form, "Cursor2Text"));
                 Drag(trend, At(trend, 1), At(trend, 10));
                 Assert.Equal(("+7.00000E00", "+3.0000E-03"), (Text(form, "Cursor1Text"), Text(form, "Cursor2Text")));
+                foreach (ToolStripTextBox box in new[] { form.Get<ToolStripTextBox>("Cursor1Text"), form.Get<ToolStripTextBox>("Cursor2Text") })
+                {
+                    Assert.Equal(ToolStripItemPlacement.Main, box.Placement);   // on the strip, not in its overflow menu
+                    Assert.InRange(TextRenderer.MeasureText(box.Text, box.Font).Width, 1, box.TextBox.ClientSize.Width);
+                }
             });
         }
 

@@ -72,9 +72,12 @@ namespace DMM_Viewer3.Tests
                 form.Get<CheckBox>("checkBox1").Checked = true;
                 string logPath = form.Get<string>("LogPath");
                 Directory.CreateDirectory(Path.Combine(logPath, "Log1"));
+                int drawn = -1;
+                form.Get<PictureBox>("pictureBox1").Paint += (s, e) => drawn = Count(form);
                 Stopwatch watch = Stopwatch.StartNew();
 
                 Run(form);
+                App.Pump(() => drawn == 3, 2);   // the display is drawn with the final values
 
                 Assert.InRange(watch.ElapsedMilliseconds, 400, 9999);   // 3 readings 0.2 s apart
                 string file = Assert.Single(Directory.GetFiles(Path.Combine(logPath, "Log2")));
@@ -254,19 +257,25 @@ namespace DMM_Viewer3.Tests
         }
 
         [Fact]
-        public void ReadingsBeyondAFileGoOnInANewFileAndTheViewJoinsThem()
+        public void ReadingsComeAtTheSetIntervalAndBeyondAFileGoOnInANewFileThatTheViewJoins()
         {
             Ui.Run(() =>
             {
                 Form1 form = Open("8351", 5, "+1.000000E+00");
+                Set(form, "numericUpDown7", 0.3m);
                 form.Set("LogDataSeparateCount", 2);
+                Stopwatch watch = Stopwatch.StartNew();
 
                 Run(form);
 
+                Assert.InRange(watch.ElapsedMilliseconds, 1200, 9999);   // 5 readings 0.3 s apart
                 Assert.Equal(new[] { 2, 2, 1 }, Files(form).Select(f => File.ReadAllLines(f).Count(l => Regex.IsMatch(l, @"^\d+,"))));
                 Assert.Contains("FileName,LogData003", File.ReadAllText(Files(form)[2]));
                 DataGridView grid = form.Get<DataGridView>("dataGridView1");
                 Assert.Equal(new[] { "1", "2", "3", "4", "5" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()));
+
+                Run(form);   // the next folder starts again at the first file
+                Assert.EndsWith("LogData001.csv", Files(form)[0]);
                 form.Close();
             });
         }
