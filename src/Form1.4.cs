@@ -395,10 +395,10 @@ namespace DMM_Viewer3
                 }
                 yList1.Add(sTmp);
             
-                // yList2 is filled only when the header row at index 3 has no "OFF" in it.
+                // yList2 is filled only when field 1 of the header row at index 3 is not "OFF".
                 // PlotTrendChart reads yList2 in step with yList1, so both must test the same
-                // header row.
-                if (!(((string)LogDataInfoList[3]).Contains("OFF"))) //Connect 2 DMM
+                // header field.
+                if (!LogDataInfoList[3].Split(',')[1].Equals("OFF")) //Connect 2 DMM
                 {
                     if (split_buf[4].Equals("OverLoad"))
                     {
@@ -504,10 +504,8 @@ namespace DMM_Viewer3
                         {
                             string[] str_tmp = s.Split(',');
                             // A line whose first field is an integer counts as data, and anything
-                            // else as header info. LogDataListCount ends up as the index of the
-                            // last data line read, not the number of lines, and a failed parse
-                            // sets it to 0.
-                            if (int.TryParse(str_tmp[0], out LogDataListCount))
+                            // else as header info.
+                            if (int.TryParse(str_tmp[0], out _))
                             {
                                 LogDataList.Add(s);
                             }
@@ -518,6 +516,8 @@ namespace DMM_Viewer3
                         }
                         sr.Close();
                     }
+                    // The pages count every data line, whatever the indices in the files.
+                    LogDataListCount = LogDataList.Count;
 
                     // Success needs at least one header line and one data line. Callers also read
                     // LogDataInfoList[3], so a valid log needs at least four header lines.

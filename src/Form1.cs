@@ -1186,15 +1186,14 @@ namespace DMM_Viewer3
             string relativeTemp = "";
 
             // Returns an empty string unless log data has been listed. The relative Uri comes back
-            // with "/" separators and percent escapes, which are turned into "\\" and a space;
-            // that does not decode escapes such as "%20".
+            // with "/" separators and percent escapes, which are turned into "\\" and decoded.
             if (LogDataListCount > 0)
             {
                 Uri target1 = new Uri(folderpath);
                 Uri base1 = new Uri(GlobalSettings.SaveLogPath);
                 Uri relative = base1.MakeRelativeUri(target1);
                 relativeTemp = "\\" + relative.ToString().Replace("/", "\\");
-                relativeTemp = relativeTemp.Replace("%", " ");
+                relativeTemp = Uri.UnescapeDataString(relativeTemp);
 
             }
 

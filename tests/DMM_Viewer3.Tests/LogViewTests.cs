@@ -150,6 +150,22 @@ namespace DMM_Viewer3.Tests
         }
 
         [Fact]
+        public void AppendedLogPagesEveryRowAndNamesItsFolder()
+        {
+            // two runs in one folder (a "No" to the overwrite question): the indices start again at 1
+            string dir = Path.Combine(App.NewFolder(), "Log 1");
+            Directory.CreateDirectory(dir);
+            for (int file = 1; file <= 2; file++)
+                File.Move(Path.Combine(Log(150), "LogData001.csv"), Path.Combine(dir, "LogData00" + file + ".csv"));
+            WithLog(dir, form =>
+            {
+                Click(form, "LasttoolStripButton4");
+                Assert.Equal(("3", "3", "51"), (Text(form, "toolStripLabel3"), Text(form, "toolStripTextBox1"), FirstIndex(form)));
+                Assert.EndsWith(@"\Log 1", Text(form, "toolStripStatusLabel5"));
+            });
+        }
+
+        [Fact]
         public void PageButtonsGoFirstPrevNextLast()
         {
             WithLog(Log(260), form =>
