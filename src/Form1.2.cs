@@ -1009,8 +1009,7 @@ namespace DMM_Viewer3
 
         /// <summary>
         /// Functions 7 and 8 use this box to choose the input jack, and every other function uses
-        /// it to choose input resistance. The shared label4 is renamed to match, even when the
-        /// secondary box is being filled.
+        /// it to choose input resistance. The box's label, label4 or label8, is renamed to match.
         /// </summary>
         private void CreatInputRBoxItem(int model, int func, int PrisSec)
         {
@@ -1033,13 +1032,13 @@ namespace DMM_Viewer3
                 }
 
                 InputRList.Add("10A");
-                label4.Text = "InputJack";
+                (PrisSec == 1 ? label8 : label4).Text = "InputJack";
             }
             else
             {
                 InputRList.Add("10M");
                 InputRList.Add("Auto");
-                label4.Text = "InputR";
+                (PrisSec == 1 ? label8 : label4).Text = "InputR";
             }
 
             if (PrisSec == 1)

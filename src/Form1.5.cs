@@ -423,15 +423,15 @@ namespace DMM_Viewer3
                         if (point.IsReal)
                         {
                             // The nearest data point may lie outside the visible range, so the
-                            // line is clamped to the bottom axis limits and stays on screen while
-                            // dragging.
+                            // line is clamped to the first or last data point within the bottom
+                            // axis limits and stays on screen while dragging.
                             if (point.Coordinates.X < TrendChartPlot.Plot.Axes.Bottom.Min)
                             {
-                                draggedVLine.X = TrendChartPlot.Plot.Axes.Bottom.Min;
+                                draggedVLine.X = Math.Ceiling(TrendChartPlot.Plot.Axes.Bottom.Min);
                             }
                             else if (point.Coordinates.X > TrendChartPlot.Plot.Axes.Bottom.Max)
                             {
-                                draggedVLine.X = TrendChartPlot.Plot.Axes.Bottom.Max;
+                                draggedVLine.X = Math.Floor(TrendChartPlot.Plot.Axes.Bottom.Max);
                             }
                             else
                             {
@@ -524,9 +524,8 @@ namespace DMM_Viewer3
                 var X = 0;
                 ScottPlot.AxisLimits axisLimits = HistogramPlot.Plot.Axes.GetLimits();
                 // The cursor starts at the first bar whose position lies right of the visible left
-                // edge. If no bar does, X ends at Data.Count and the bar lookup below uses that
-                // value.
-                for(X = 0; X < MyHistSignal.Data.Count; X++)
+                // edge. If no bar does, it starts at the last bar.
+                for(X = 0; X < MyHistSignal.Data.Count - 1; X++)
                 {
                     if(axisLimits.Left < MyBarPlot.Bars[X].Position)
                     {

@@ -62,6 +62,7 @@ namespace DMM_Viewer3
                 {
                     Form4 m = new Form4();
                     m.ShowDialog(this);
+                    m.Dispose();
                 }
             }
         }
@@ -70,6 +71,7 @@ namespace DMM_Viewer3
         {
             Form5 k = new Form5();
             k.ShowDialog(this);
+            k.Dispose();
 
             // An empty saved path is ignored; paths are rebuilt only when the folder actually
             // changed.
