@@ -33,7 +33,7 @@ namespace DMM_Viewer3
 				MathdBCbox.Visible = true;
 				label11.Text = "REF";
 				label11.Visible = true;
-				MathLoText.Text = Para_SetData_Buf[M_9041];
+				MathLoText.Text = Para_SetData_Buf[21];
 				MathLoText.Visible = true;
 				label12.Text = "High";
 				label12.Visible = false;
@@ -60,11 +60,11 @@ namespace DMM_Viewer3
 				MathdBCbox.Visible = false;
 				label11.Text = "Low";
 				label11.Visible = true;
-				MathLoText.Text = Para_SetData_Buf[M_9042];
+				MathLoText.Text = Para_SetData_Buf[22];
 				MathLoText.Visible = true;
 				label12.Text = "High";
 				label12.Visible = true;
-				MathHiText.Text = Para_SetData_Buf[M_9052];
+				MathHiText.Text = Para_SetData_Buf[23];
 				MathHiText.Visible = true;
 				break;
 			case 4:
@@ -856,7 +856,7 @@ namespace DMM_Viewer3
 						num6 = 1;
 						text3 = "M";
 					}
-					else if (num7 >= num10 / F_DIOD)
+					else if (num7 >= num10 / 10)
 					{
 						num6 = 3;
 						text3 = "k";

@@ -253,16 +253,15 @@ namespace DMM_Viewer3
                             }//foreach (var ...)
 
                             // These values fill the skipped slots so that ChangeDataToIndex sees a
-                            // full buffer. M_9042 and M_9052 are used here as slot indexes, not as
-                            // model IDs.
+                            // full buffer.
                             if (GlobalSettings.MachineID < M_9041) //8846A/8849A
                             {
                                 Para_ReadData_Buf[15] = "Voltage";
 
                                 if (GlobalSettings.MachineID < M_8351)
                                 {
-                                    Para_ReadData_Buf[M_9042] = "0";
-                                    Para_ReadData_Buf[M_9052] = "MOV"; //Slope
+                                    Para_ReadData_Buf[22] = "0";
+                                    Para_ReadData_Buf[23] = "MOV"; //Slope
                                     Para_ReadData_Buf[24] = "002"; // ACFilter
                                 }
                             }
@@ -300,10 +299,7 @@ namespace DMM_Viewer3
                                         ReadStr = "trig:auto 1";
                                         mbSession.RawIO.Write(ReadStr + "\n");
 
-                                        // F_DIOD is used here as a sleep time in milliseconds, and
-                                        // the same constant is used as a function number in
-                                        // CreatSpeedBoxItem.
-                                        Thread.Sleep(F_DIOD);
+                                        Thread.Sleep(10);
 
                                         ReadStr = "*trg";
                                         mbSession.RawIO.Write(ReadStr + "\n");
@@ -314,7 +310,7 @@ namespace DMM_Viewer3
                                         mbSession.RawIO.Write(ReadStr + "\n");
                                     }
 
-                                    Thread.Sleep(F_DIOD);
+                                    Thread.Sleep(10);
 
                                     WaitExtTrigFlag = false;
                                     GetExtTrigFlag = true;

@@ -21,12 +21,12 @@ namespace DMM_Viewer3
         private int callform4count = 0;     // For checking the number of times the Form4 is called
         private string OsInfo = null;        // OS name, OS version, OS service pack version ,..
 
-        public const int M_8351 = 13;       //  8351:Active rel
-        public const int M_8352 = 14;       //  8352:Rel reference
-        public const int M_9041 = 21;       //  9041:REF 10%
-        public const int M_9042 = 22;       //  9042:REF 90%
-        public const int M_9052 = 23;       //  9052:Filter T ex.Inc
-        public const int F_DIOD = 10;       //  For Math
+        public const int M_8351 = 13;       //  MachineID of the 8351
+        public const int M_8352 = 14;       //  MachineID of the 8352
+        public const int M_9041 = 21;       //  MachineID of the 9041
+        public const int M_9042 = 22;       //  MachineID of the 9042
+        public const int M_9052 = 23;       //  MachineID of the 9052
+        public const int F_DIOD = 10;       //  Function number of Diode
 
         private string ParaPath;            // Arameter folder Path
 
@@ -482,10 +482,10 @@ namespace DMM_Viewer3
                     // Configuring the dbm function
                     Para_SetCmd_Buf[index] = "calc:dbm:ref " + MathdBCbox.Text;
                     index++;
-                    // Index 10 (F_DIOD) of the temp buffer holds the math function index last
+                    // Index 10 of the temp buffer holds the math function index last
                     // applied. "calc:func dbm" is sent only when the selection differs from it,
                     // while the reference resistance is always sent.
-                    if (MathFuncCbox.SelectedIndex != int.Parse(Para_SetDataTemp_Buf[F_DIOD]))
+                    if (MathFuncCbox.SelectedIndex != int.Parse(Para_SetDataTemp_Buf[10]))
                     {
                         Para_SetCmd_Buf[index] = "calc:func dbm";
                         index++;
@@ -707,47 +707,47 @@ namespace DMM_Viewer3
 
                 Para_SetData_Buf[9] = FindRange(int.Parse(Para_SetData_Buf[7]), Para_ReadData_Buf[9]).ToString();
 
-                Para_SetData_Buf[F_DIOD] = FindMathFunc(Para_ReadData_Buf[F_DIOD]).ToString();
+                Para_SetData_Buf[10] = FindMathFunc(Para_ReadData_Buf[10]).ToString();
 
                 Para_SetData_Buf[11] = Para_ReadData_Buf[11];
                 Para_SetData_Buf[12] = "False";
-                Para_SetData_Buf[M_8351] = "False";    // rel Active
-                Para_SetData_Buf[M_8352] = Para_ReadData_Buf[12];   //rel reference
+                Para_SetData_Buf[13] = "False";    // rel Active
+                Para_SetData_Buf[14] = Para_ReadData_Buf[12];   //rel reference
                 Para_SetData_Buf[15] = "False";
                 Para_SetData_Buf[16] = "False";
                 Para_SetData_Buf[17] = "+0.00000E+00";
-                // Math indexes of F_DIOD (10) or more returned by FindMathFunc mean rel is
+                // Math indexes of 10 or more returned by FindMathFunc mean rel is
                 // combined with a math function. Rel is flagged and 10 is subtracted. For example,
                 // 13 becomes rel plus math index 3.
-                if (FindMathFunc(Para_ReadData_Buf[F_DIOD]) >= F_DIOD)
+                if (FindMathFunc(Para_ReadData_Buf[10]) >= 10)
                 {
                     Para_SetData_Buf[12] = "True";
-                    Para_SetData_Buf[F_DIOD] = (FindMathFunc(Para_ReadData_Buf[F_DIOD]) - F_DIOD).ToString();
+                    Para_SetData_Buf[10] = (FindMathFunc(Para_ReadData_Buf[10]) - 10).ToString();
                 }
 
-                Para_SetData_Buf[18] = FindHoldRef(Para_ReadData_Buf[M_8351]).ToString();
-                Para_SetData_Buf[19] = FinddBmRefR(Para_ReadData_Buf[M_8352]).ToString();
+                Para_SetData_Buf[18] = FindHoldRef(Para_ReadData_Buf[13]).ToString();
+                Para_SetData_Buf[19] = FinddBmRefR(Para_ReadData_Buf[14]).ToString();
                 Para_SetData_Buf[20] = FinddBMethod(Para_ReadData_Buf[15]).ToString();
 
-                Para_SetData_Buf[M_9041] = Para_ReadData_Buf[16];
-                Para_SetData_Buf[M_9042] = Para_ReadData_Buf[17];
+                Para_SetData_Buf[21] = Para_ReadData_Buf[16];
+                Para_SetData_Buf[22] = Para_ReadData_Buf[17];
 
-                Para_SetData_Buf[M_9052] = Para_ReadData_Buf[18];
+                Para_SetData_Buf[23] = Para_ReadData_Buf[18];
 
                 Para_SetData_Buf[24] = Para_ReadData_Buf[19];
                 Para_SetData_Buf[25] = Para_ReadData_Buf[20];
 
-                Para_SetData_Buf[26] = Para_ReadData_Buf[M_9041];   // REF 10%
+                Para_SetData_Buf[26] = Para_ReadData_Buf[21];   // REF 10%
 
                 Para_SetData_Buf[27] = "False";
-                // Read slot 22 (M_9042) holds the filter on/off flag; only the value 1 counts as
+                // Read slot 22 holds the filter on/off flag; only the value 1 counts as
                 // on. int.Parse throws on text that is not an integer.
-                if (int.Parse(Para_ReadData_Buf[M_9042]) == 1)
+                if (int.Parse(Para_ReadData_Buf[22]) == 1)
                 {
                     Para_SetData_Buf[27] = "True";               //Filter ON/OFF
                 }
 
-                Para_SetData_Buf[28] = FindFilterType(Para_ReadData_Buf[M_9052]).ToString(); //Filter Type
+                Para_SetData_Buf[28] = FindFilterType(Para_ReadData_Buf[23]).ToString(); //Filter Type
                 // Parsing and reformatting normalises the count, for example "010" to "10".
                 Para_SetData_Buf[29] = int.Parse(Para_ReadData_Buf[24]).ToString();          //Filter Count
 
@@ -804,36 +804,36 @@ namespace DMM_Viewer3
                 }
 
                 Para_SetData_Buf[9] = RangeCbox2.SelectedIndex.ToString();
-                Para_SetData_Buf[F_DIOD] = MathFuncCbox.SelectedIndex.ToString();
+                Para_SetData_Buf[10] = MathFuncCbox.SelectedIndex.ToString();
                 Para_SetData_Buf[11] = Para_ReadData_Buf[11];
                 Para_SetData_Buf[12] = RelChk1.Checked.ToString();
-                Para_SetData_Buf[M_8351] = RelAutoChk1.Checked.ToString();
-                Para_SetData_Buf[M_8352] = RelText1.Text;
+                Para_SetData_Buf[13] = RelAutoChk1.Checked.ToString();
+                Para_SetData_Buf[14] = RelText1.Text;
                 Para_SetData_Buf[15] = "False";
                 Para_SetData_Buf[16] = "False";
                 Para_SetData_Buf[17] = "+0.00000E+00";
 
-                Para_SetData_Buf[18] = FindHoldRef(Para_ReadData_Buf[M_8351]).ToString();
-                Para_SetData_Buf[19] = FinddBmRefR(Para_ReadData_Buf[M_8352]).ToString();
+                Para_SetData_Buf[18] = FindHoldRef(Para_ReadData_Buf[13]).ToString();
+                Para_SetData_Buf[19] = FinddBmRefR(Para_ReadData_Buf[14]).ToString();
                 Para_SetData_Buf[20] = FinddBMethod(Para_ReadData_Buf[15]).ToString();
 
-                Para_SetData_Buf[M_9041] = Para_ReadData_Buf[16];
-                Para_SetData_Buf[M_9042] = Para_ReadData_Buf[17];
-                Para_SetData_Buf[M_9052] = Para_ReadData_Buf[18];
+                Para_SetData_Buf[21] = Para_ReadData_Buf[16];
+                Para_SetData_Buf[22] = Para_ReadData_Buf[17];
+                Para_SetData_Buf[23] = Para_ReadData_Buf[18];
 
                 Para_SetData_Buf[24] = Para_ReadData_Buf[19];
                 Para_SetData_Buf[25] = Para_ReadData_Buf[20];
-                Para_SetData_Buf[26] = Para_ReadData_Buf[M_9041];   // REF 10%
+                Para_SetData_Buf[26] = Para_ReadData_Buf[21];   // REF 10%
 
                 // Math text fields are reused by each function and saved into slots that depend on
                 // the selected math index. Index 5 (invert) has no parameters, so no case is
                 // needed for it.
-                switch (int.Parse(Para_SetData_Buf[F_DIOD]))
+                switch (int.Parse(Para_SetData_Buf[10]))
                 {
                     case 1:
                         // dB
                         Para_SetData_Buf[19] = MathdBCbox.SelectedIndex.ToString();
-                        Para_SetData_Buf[M_9041] = MathLoText.Text;
+                        Para_SetData_Buf[21] = MathLoText.Text;
                         break;
                     case 2:
                         // dbm
@@ -841,8 +841,8 @@ namespace DMM_Viewer3
                         break;
                     case 3:
                         // Limit
-                        Para_SetData_Buf[M_9042] = MathLoText.Text;
-                        Para_SetData_Buf[M_9052] = MathHiText.Text;
+                        Para_SetData_Buf[22] = MathLoText.Text;
+                        Para_SetData_Buf[23] = MathHiText.Text;
                         break;
                     case 4:
                         // mX+b
@@ -993,12 +993,12 @@ namespace DMM_Viewer3
             }
 
             // Math Function
-            MathFuncCbox.SelectedIndex = int.Parse(Para_SetData_Buf[F_DIOD]);
+            MathFuncCbox.SelectedIndex = int.Parse(Para_SetData_Buf[10]);
 
             // Rel
             RelChk1.Checked = bool.Parse(Para_SetData_Buf[12]);
-            RelAutoChk1.Checked = bool.Parse(Para_SetData_Buf[M_8351]);
-            RelText1.Text = Para_SetData_Buf[M_8352];
+            RelAutoChk1.Checked = bool.Parse(Para_SetData_Buf[13]);
+            RelText1.Text = Para_SetData_Buf[14];
 
             // Filter
             FilterChk.Checked = bool.Parse(Para_SetData_Buf[27]);
@@ -1072,7 +1072,7 @@ namespace DMM_Viewer3
 
                 // Covers slots 8 and 9. OneChange is set on every iteration, so channel 2's combo
                 // is always refreshed.
-                for (i = 8; i < F_DIOD; i++)
+                for (i = 8; i < 10; i++)
                 {
                     if (Para_SetData_Buf[i] != Para_SetDataTemp_Buf[i])
                     {
