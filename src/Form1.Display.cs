@@ -12,16 +12,16 @@ namespace DMM_Viewer3
 			MathdBCbox.Items.Clear();
 			if (index == 7)
 			{
-				foreach (string text in HoddPercentString)
+				foreach (string item in HoddPercentString)
 				{
-					MathdBCbox.Items.Add(text);
+					MathdBCbox.Items.Add(item);
 				}
 			}
 			else
 			{
-				foreach (string text2 in dBmRString)
+				foreach (string item in dBmRString)
 				{
-					MathdBCbox.Items.Add(text2);
+					MathdBCbox.Items.Add(item);
 				}
 			}
 			switch (index)
@@ -138,107 +138,107 @@ namespace DMM_Viewer3
 
 		private bool MathFuncCanUsed(int index)
 		{
-			int num = 0;
+			int reason = 0;
 			bool result = true;
 			switch (index)
 			{
 			case 1:
 				if (FindFunc(FuncCbox1.Text) > 2)
 				{
-					num = 1;
+					reason = 1;
 				}
 				break;
 			case 2:
 				if (FindFunc(FuncCbox1.Text) > 2)
 				{
-					num = 1;
+					reason = 1;
 				}
 				break;
 			case 3:
 				if (FindFunc(FuncCbox1.Text) == 9)
 				{
-					num = 2;
+					reason = 2;
 				}
 				else if (FindFunc(FuncCbox1.Text) == F_DIOD)
 				{
-					num = 3;
+					reason = 3;
 				}
 				break;
 			case 4:
 				if (FindFunc(FuncCbox1.Text) == 9)
 				{
-					num = 2;
+					reason = 2;
 				}
 				else if (FindFunc(FuncCbox1.Text) == F_DIOD)
 				{
-					num = 3;
+					reason = 3;
 				}
 				else if (FindFunc(FuncCbox1.Text) == 12)
 				{
-					num = 4;
+					reason = 4;
 				}
 				break;
 			case 5:
 				if (FindFunc(FuncCbox1.Text) == 9)
 				{
-					num = 2;
+					reason = 2;
 				}
 				else if (FindFunc(FuncCbox1.Text) == F_DIOD)
 				{
-					num = 3;
+					reason = 3;
 				}
 				else if (FindFunc(FuncCbox1.Text) == 12)
 				{
-					num = 4;
+					reason = 4;
 				}
 				break;
 			case 6:
 				if (FindFunc(FuncCbox1.Text) == 9)
 				{
-					num = 2;
+					reason = 2;
 				}
 				else if (FindFunc(FuncCbox1.Text) == F_DIOD)
 				{
-					num = 3;
+					reason = 3;
 				}
 				else if (FindFunc(FuncCbox1.Text) == 12)
 				{
-					num = 4;
+					reason = 4;
 				}
 				break;
 			case 7:
 				if (FindFunc(FuncCbox1.Text) == 9)
 				{
-					num = 2;
+					reason = 2;
 				}
 				else if (FindFunc(FuncCbox1.Text) == F_DIOD)
 				{
-					num = 3;
+					reason = 3;
 				}
 				else if (FindFunc(FuncCbox1.Text) == 12)
 				{
-					num = 4;
+					reason = 4;
 				}
 				break;
 			}
-			if (num > 0)
+			if (reason > 0)
 			{
 				result = false;
-				if (num == 1)
+				if (reason == 1)
 				{
-					MessageBox.Show(" Only be used in DCV or ACV. ", " Error ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					MessageBox.Show(" Only be used in DCV or ACV. ", " Error ", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
-				else if (num == 2)
+				else if (reason == 2)
 				{
-					MessageBox.Show(" Can't be used in Continuity. ", " Error ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					MessageBox.Show(" Can't be used in Continuity. ", " Error ", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
-				else if (num == 3)
+				else if (reason == 3)
 				{
-					MessageBox.Show(" Can't be used in Diode. ", " Error ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					MessageBox.Show(" Can't be used in Diode. ", " Error ", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
-				else if (num == 4)
+				else if (reason == 4)
 				{
-					MessageBox.Show(" Can't be used in Capacitance. ", " Error ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					MessageBox.Show(" Can't be used in Capacitance. ", " Error ", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 			}
 			return result;
@@ -248,12 +248,12 @@ namespace DMM_Viewer3
 		{
 			if ((GlobalSettings.MachineID == 11 || GlobalSettings.MachineID == M_9041) && FuncCbox1.Text.Equals("Temperature"))
 			{
-				MessageBox.Show(" The machine isn't support this function. ", " Error ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(" The machine isn't support this function. ", " Error ", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				FuncCbox1.SelectedIndex = int.Parse(Para_SetData_Buf[0]) - 1;
 			}
 			if ((GlobalSettings.MachineID == 11 || GlobalSettings.MachineID == 12 || GlobalSettings.MachineID == M_9041 || GlobalSettings.MachineID == M_9042) && FuncCbox1.Text.Equals("4-Wire OHM"))
 			{
-				MessageBox.Show(" The machine isn't support this function. ", " Error ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(" The machine isn't support this function. ", " Error ", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				FuncCbox1.SelectedIndex = int.Parse(Para_SetData_Buf[0]) - 1;
 			}
 			SelectFunc1Parameter(FuncCbox1.Text);
@@ -290,7 +290,7 @@ namespace DMM_Viewer3
 				if (MathFuncCbox.SelectedIndex > 0)
 				{
 					MathFuncCbox.SelectedIndex = 0;
-					MessageBox.Show(" Can't used in 2ND mode. ", " Error ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					MessageBox.Show(" Can't used in 2ND mode. ", " Error ", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 				else
 				{
@@ -392,35 +392,35 @@ namespace DMM_Viewer3
 			{
 				return;
 			}
-			double num = double.Parse(Meas_ReadData_Buf[0]);
+			double value = double.Parse(Meas_ReadData_Buf[0]);
 			if (LogDataTotalCount == 1)
 			{
-				if (num > 1E+12)
+				if (value > 1E+12)
 				{
-					num = INFVlaue;
+					value = INFVlaue;
 				}
-				MathMinValue = num;
-				MathMaxValue = num;
-				MathTotalValue = num;
+				MathMinValue = value;
+				MathMaxValue = value;
+				MathTotalValue = value;
 			}
 			else
 			{
-				if (num > 1E+12)
+				if (value > 1E+12)
 				{
 					MathMaxValue = INFVlaue;
 					MathTotalValue = INFVlaue;
 				}
 				else
 				{
-					if (num < MathMinValue)
+					if (value < MathMinValue)
 					{
-						MathMinValue = num;
+						MathMinValue = value;
 					}
-					if (num > MathMaxValue)
+					if (value > MathMaxValue)
 					{
-						MathMaxValue = num;
+						MathMaxValue = value;
 					}
-					MathTotalValue += num;
+					MathTotalValue += value;
 				}
 			}
 			MathAvgValue = MathTotalValue / LogDataTotalCount;
@@ -478,16 +478,16 @@ namespace DMM_Viewer3
 		}
 		private void MeasValueConvert(int type)
 		{
-			int num = 0;
-			int num2 = 0;
+			int func = 0;
+			int range = 0;
 			string format;
-			string text = "--------";
-			string text2 = "---";
-			string text3 = "";
-			double num3;
-			int num4;
-			int num5 = 0;
-			int num6 = 1;
+			string valueText = "--------";
+			string unit = "---";
+			string prefix = "";
+			double mantissa;
+			int exponent;
+			int prefixExponent = 0;
+			int point = 1;
 			if (type > 1)
 			{
 				if (string.IsNullOrEmpty(Meas_ReadData_Buf[0]))
@@ -497,8 +497,8 @@ namespace DMM_Viewer3
 			}
 			else
 			{
-				Meas_Data_Buf[type] = text;
-				Meas_Unit_Buf[type] = text2;
+				Meas_Data_Buf[type] = valueText;
+				Meas_Unit_Buf[type] = unit;
 				if (string.IsNullOrEmpty(Meas_ReadData_Buf[type * 3]))
 				{
 					return;
@@ -522,493 +522,493 @@ namespace DMM_Viewer3
 			}
 			if (type == 1)
 			{
-				num = int.Parse(Para_SetData_Buf[7]);
+				func = int.Parse(Para_SetData_Buf[7]);
 				if (int.Parse(Para_SetData_Buf[8]) == 1)
 				{
-					num2 = FindRange(FindFunc(FuncCbox2.Text), Meas_ReadData_Buf[5]);
+					range = FindRange(FindFunc(FuncCbox2.Text), Meas_ReadData_Buf[5]);
 				}
 				else
 				{
-					num2 = int.Parse(Para_SetData_Buf[9]);
+					range = int.Parse(Para_SetData_Buf[9]);
 				}
 			}
 			else
 			{
-				num = int.Parse(Para_SetData_Buf[0]);
+				func = int.Parse(Para_SetData_Buf[0]);
 				if (int.Parse(Para_SetData_Buf[1]) == 1)
 				{
-					num2 = FindRange(FindFunc(FuncCbox1.Text), Meas_ReadData_Buf[2]);
+					range = FindRange(FindFunc(FuncCbox1.Text), Meas_ReadData_Buf[2]);
 				}
 				else
 				{
-					num2 = int.Parse(Para_SetData_Buf[2]);
+					range = int.Parse(Para_SetData_Buf[2]);
 				}
 			}
-			double num7;
+			double value;
 			if (type <= 1)
 			{
-				num7 = double.Parse(Meas_ReadData_Buf[type * 3]);
+				value = double.Parse(Meas_ReadData_Buf[type * 3]);
 			}
 			else if (type == 2)
 			{
-				num7 = MathMinValue;
+				value = MathMinValue;
 			}
 			else if (type == 3)
 			{
-				num7 = MathMaxValue;
+				value = MathMaxValue;
 			}
 			else
 			{
-				num7 = MathAvgValue;
+				value = MathAvgValue;
 			}
-			string[] array = num7.ToString("E").Split('E');
-			num3 = double.Parse(array[0]);
-			num4 = int.Parse(array[1]);
-			num7 = Math.Abs(num7);
-			switch (num)
+			string[] parts = value.ToString("E").Split('E');
+			mantissa = double.Parse(parts[0]);
+			exponent = int.Parse(parts[1]);
+			value = Math.Abs(value);
+			switch (func)
 			{
 			case 1:
-				text2 = "VDC";
+				unit = "VDC";
 				break;
 			case 2:
-				text2 = "VAC";
+				unit = "VAC";
 				break;
 			case 3:
-				text2 = "ADC";
+				unit = "ADC";
 				break;
 			case 4:
-				text2 = "AAC";
+				unit = "AAC";
 				break;
 			case 5:
 			case 6:
-				text2 = "Ω";
+				unit = "Ω";
 				break;
 			case 7:
-				text2 = "Hz";
+				unit = "Hz";
 				break;
 			case 8:
-				text2 = "s";
+				unit = "s";
 				break;
 			case 9:
-				text2 = "Ω";
+				unit = "Ω";
 				break;
 			case 10:
-				text2 = "VDC";
+				unit = "VDC";
 				break;
 			case 11:
-				text2 = "℃";
+				unit = "℃";
 				break;
 			case 12:
-				text2 = "F";
+				unit = "F";
 				break;
 			}
 			if (MathFuncCbox.SelectedIndex > 0 && MathFuncCbox.SelectedIndex != 7)
 			{
-				int num8;
-				int num9;
+				int fullScale;
+				int scaleDigits;
 				if (GlobalSettings.MachineID == M_8351)
 				{
-					num8 = 119999;
-					num9 = 5;
+					fullScale = 119999;
+					scaleDigits = 5;
 				}
 				else if (GlobalSettings.MachineID == M_8352 || GlobalSettings.MachineID == M_9052)
 				{
-					num8 = 239999;
-					num9 = 5;
+					fullScale = 239999;
+					scaleDigits = 5;
 				}
 				else
 				{
-					num8 = 50999;
-					num9 = 4;
+					fullScale = 50999;
+					scaleDigits = 4;
 				}
-				text3 = "";
-				num6 = num4;
-				while (num6 < 0)
+				prefix = "";
+				point = exponent;
+				while (point < 0)
 				{
-					num6 += 3;
+					point += 3;
 				}
-				num6 = num6 % 3 + 1;
-				if (Math.Abs(num3 * Math.Pow(10.0, (double)num9)) > (double)num8)
+				point = point % 3 + 1;
+				if (Math.Abs(mantissa * Math.Pow(10.0, scaleDigits)) > fullScale)
 				{
-					num6++;
+					point++;
 				}
-				if (num6 > 3)
+				if (point > 3)
 				{
-					num6 -= 3;
-					num7 *= Math.Pow(10.0, 3.0);
+					point -= 3;
+					value *= Math.Pow(10.0, 3.0);
 				}
-				if (num7 >= 1E+12)
+				if (value >= 1E+12)
 				{
-					num5 = 12;
-					text3 = "T";
+					prefixExponent = 12;
+					prefix = "T";
 				}
-				else if (num7 >= 1E+09)
+				else if (value >= 1E+09)
 				{
-					num5 = 9;
-					text3 = "G";
+					prefixExponent = 9;
+					prefix = "G";
 				}
-				else if (num7 >= 1E+06)
+				else if (value >= 1E+06)
 				{
-					num5 = 6;
-					text3 = "M";
+					prefixExponent = 6;
+					prefix = "M";
 				}
-				else if (num7 >= 1000.0)
+				else if (value >= 1000.0)
 				{
-					num5 = 3;
-					text3 = "k";
+					prefixExponent = 3;
+					prefix = "k";
 				}
-				else if (num7 >= 1.0)
+				else if (value >= 1.0)
 				{
-					num5 = 0;
-					text3 = "";
+					prefixExponent = 0;
+					prefix = "";
 				}
-				else if (num7 >= 0.001)
+				else if (value >= 0.001)
 				{
-					num5 = -3;
-					text3 = "m";
+					prefixExponent = -3;
+					prefix = "m";
 				}
-				else if (num7 >= 1E-06)
+				else if (value >= 1E-06)
 				{
-					num5 = -6;
-					text3 = "µ";
+					prefixExponent = -6;
+					prefix = "µ";
 				}
-				else if (num7 >= 1E-09)
+				else if (value >= 1E-09)
 				{
-					num5 = -9;
-					text3 = "n";
+					prefixExponent = -9;
+					prefix = "n";
 				}
-				else if (num7 >= 1E-12)
+				else if (value >= 1E-12)
 				{
-					num5 = -12;
-					text3 = "p";
+					prefixExponent = -12;
+					prefix = "p";
 				}
 				else
 				{
-					num5 = 0;
+					prefixExponent = 0;
 				}
 				switch (MathFuncCbox.SelectedIndex)
 				{
 				case 1:
-					text2 = "dB";
+					unit = "dB";
 					break;
 				case 2:
-					text2 = "dBm";
+					unit = "dBm";
 					break;
 				case 5:
 				case 6:
-					text2 = "";
+					unit = "";
 					break;
 				}
 			}
 			else
 			{
-				switch (num)
+				switch (func)
 				{
 				case 1:
 				case 2:
-					if (num2 == 1)
+					if (range == 1)
 					{
-						num6 = 3;
-						text3 = "m";
+						point = 3;
+						prefix = "m";
 					}
-					else if (num2 == 2)
+					else if (range == 2)
 					{
-						num6 = 1;
-						text3 = "";
+						point = 1;
+						prefix = "";
 					}
-					else if (num2 == 3)
+					else if (range == 3)
 					{
-						num6 = 2;
-						text3 = "";
+						point = 2;
+						prefix = "";
 					}
-					else if (num2 == 4)
+					else if (range == 4)
 					{
-						num6 = 3;
-						text3 = "";
+						point = 3;
+						prefix = "";
 					}
-					else if (num2 == 5)
+					else if (range == 5)
 					{
-						num6 = 4;
-						text3 = "";
+						point = 4;
+						prefix = "";
 					}
 					break;
 				case 3:
 				case 4:
 					if (GlobalSettings.MachineID == M_8351 || GlobalSettings.MachineID == M_8352 || GlobalSettings.MachineID == M_9052)
 					{
-						if (num2 == 1)
+						if (range == 1)
 						{
-							num6 = 2;
-							text3 = "m";
+							point = 2;
+							prefix = "m";
 						}
-						else if (num2 == 2)
+						else if (range == 2)
 						{
-							num6 = 3;
-							text3 = "m";
+							point = 3;
+							prefix = "m";
 						}
-						else if (num2 == 3)
+						else if (range == 3)
 						{
-							num6 = 1;
-							text3 = "";
+							point = 1;
+							prefix = "";
 						}
-						else if (num2 == 4)
+						else if (range == 4)
 						{
-							num6 = 2;
-							text3 = "";
+							point = 2;
+							prefix = "";
 						}
 					}
 					else
 					{
-						if (num2 == 1)
+						if (range == 1)
 						{
-							num6 = 3;
-							text3 = "µ";
+							point = 3;
+							prefix = "µ";
 						}
-						else if (num2 == 2)
+						else if (range == 2)
 						{
-							num6 = 1;
-							text3 = "m";
+							point = 1;
+							prefix = "m";
 						}
-						else if (num2 == 3)
+						else if (range == 3)
 						{
-							num6 = 2;
-							text3 = "m";
+							point = 2;
+							prefix = "m";
 						}
-						else if (num2 == 4)
+						else if (range == 4)
 						{
-							num6 = 3;
-							text3 = "m";
+							point = 3;
+							prefix = "m";
 						}
-						else if (num2 == 5)
+						else if (range == 5)
 						{
-							num6 = 1;
-							text3 = "";
+							point = 1;
+							prefix = "";
 						}
-						else if (num2 == 6)
+						else if (range == 6)
 						{
-							num6 = 2;
-							text3 = "";
+							point = 2;
+							prefix = "";
 						}
 					}
 					break;
 				case 5:
 				case 6:
-					if (num2 == 1)
+					if (range == 1)
 					{
-						num6 = 3;
-						text3 = "";
+						point = 3;
+						prefix = "";
 					}
-					else if (num2 == 2)
+					else if (range == 2)
 					{
-						num6 = 1;
-						text3 = "k";
+						point = 1;
+						prefix = "k";
 					}
-					else if (num2 == 3)
+					else if (range == 3)
 					{
-						num6 = 2;
-						text3 = "k";
+						point = 2;
+						prefix = "k";
 					}
-					else if (num2 == 4)
+					else if (range == 4)
 					{
-						num6 = 3;
-						text3 = "k";
+						point = 3;
+						prefix = "k";
 					}
-					else if (num2 == 5)
+					else if (range == 5)
 					{
-						num6 = 1;
-						text3 = "M";
+						point = 1;
+						prefix = "M";
 					}
-					else if (num2 == 6)
+					else if (range == 6)
 					{
 						if (GlobalSettings.MachineID == M_9041 || GlobalSettings.MachineID == M_9042)
 						{
-							num6 = 3;
+							point = 3;
 						}
 						else
 						{
-							num6 = 2;
+							point = 2;
 						}
-						text3 = "M";
+						prefix = "M";
 					}
-					else if (num2 == 7)
+					else if (range == 7)
 					{
-						num6 = 3;
-						text3 = "M";
+						point = 3;
+						prefix = "M";
 					}
 					break;
 				case 7:
 				{
-					int num10;
+					int fullScale;
 					if (GlobalSettings.MachineID == M_8351)
 					{
-						num10 = 120000;
+						fullScale = 120000;
 					}
 					else if (GlobalSettings.MachineID == M_8352 || GlobalSettings.MachineID == M_9052)
 					{
-						num10 = 240000;
+						fullScale = 240000;
 					}
 					else
 					{
-						num10 = 510000;
+						fullScale = 510000;
 					}
-					if (num7 >= num10)
+					if (value >= fullScale)
 					{
-						num6 = 1;
-						text3 = "M";
+						point = 1;
+						prefix = "M";
 					}
-					else if (num7 >= num10 / 10)
+					else if (value >= fullScale / 10)
 					{
-						num6 = 3;
-						text3 = "k";
+						point = 3;
+						prefix = "k";
 					}
-					else if (num7 >= num10 / 100)
+					else if (value >= fullScale / 100)
 					{
-						num6 = 2;
-						text3 = "k";
+						point = 2;
+						prefix = "k";
 					}
-					else if (num7 >= num10 / 1000)
+					else if (value >= fullScale / 1000)
 					{
-						num6 = 1;
-						text3 = "k";
+						point = 1;
+						prefix = "k";
 					}
 					else
 					{
-						num6 = 3;
-						text3 = "";
+						point = 3;
+						prefix = "";
 					}
 					break;
 				}
 				case 8:
 				{
-					double num11;
+					double fullScale;
 					if (GlobalSettings.MachineID == M_8351)
 					{
-						num11 = 1.2;
+						fullScale = 1.2;
 					}
 					else if (GlobalSettings.MachineID == M_8352 || GlobalSettings.MachineID == M_9052)
 					{
-						num11 = 2.4;
+						fullScale = 2.4;
 					}
 					else
 					{
-						num11 = 5.1;
+						fullScale = 5.1;
 					}
-					if (num7 < num11 * 100.0 * 1E-06)
+					if (value < fullScale * 100.0 * 1E-06)
 					{
-						num11 *= 1E-06;
-						if (num7 < num11)
+						fullScale *= 1E-06;
+						if (value < fullScale)
 						{
-							num6 = 1;
+							point = 1;
 						}
-						else if (num7 < num11 * 10.0)
+						else if (value < fullScale * 10.0)
 						{
-							num6 = 2;
+							point = 2;
 						}
 						else
 						{
-							num6 = 3;
+							point = 3;
 						}
-						text3 = "µ";
+						prefix = "µ";
 					}
-					else if (num7 < num11 * 100.0 * 0.001)
+					else if (value < fullScale * 100.0 * 0.001)
 					{
-						num11 *= 0.001;
-						if (num7 < num11)
+						fullScale *= 0.001;
+						if (value < fullScale)
 						{
-							num6 = 1;
+							point = 1;
 						}
-						else if (num7 < num11 * 10.0)
+						else if (value < fullScale * 10.0)
 						{
-							num6 = 2;
+							point = 2;
 						}
 						else
 						{
-							num6 = 3;
+							point = 3;
 						}
-						text3 = "m";
+						prefix = "m";
 					}
 					else
 					{
-						num6 = 1;
-						text3 = "";
+						point = 1;
+						prefix = "";
 					}
 					break;
 				}
 				case 9:
-					num6 = 4;
-					text3 = "";
+					point = 4;
+					prefix = "";
 					break;
 				case 10:
 					if (GlobalSettings.MachineID == M_8351 || GlobalSettings.MachineID == M_8352 || GlobalSettings.MachineID == M_9052)
 					{
-						num6 = 2;
+						point = 2;
 					}
 					else
 					{
-						num6 = 1;
+						point = 1;
 					}
-					text3 = "";
+					prefix = "";
 					break;
 				case 11:
-					num6 = 4;
-					text3 = "";
+					point = 4;
+					prefix = "";
 					break;
 				case 12:
 					format = "0000";
-					if (num2 == 1)
+					if (range == 1)
 					{
-						num6 = 2;
-						text3 = "n";
+						point = 2;
+						prefix = "n";
 					}
-					else if (num2 == 2)
+					else if (range == 2)
 					{
-						num6 = 3;
-						text3 = "n";
+						point = 3;
+						prefix = "n";
 					}
-					else if (num2 == 3)
+					else if (range == 3)
 					{
-						num6 = 1;
-						text3 = "µ";
+						point = 1;
+						prefix = "µ";
 					}
-					else if (num2 == 4)
+					else if (range == 4)
 					{
-						num6 = 2;
-						text3 = "µ";
+						point = 2;
+						prefix = "µ";
 					}
-					else if (num2 == 5)
+					else if (range == 5)
 					{
-						num6 = 3;
-						text3 = "µ";
+						point = 3;
+						prefix = "µ";
 					}
 					break;
 				}
-				num5 = GetStringUnit(text3);
+				prefixExponent = GetStringUnit(prefix);
 			}
-			if (num4 >= 30)
+			if (exponent >= 30)
 			{
-				text = "OverLoad";
+				valueText = "OverLoad";
 			}
 			else
 			{
-				format = format.Insert(num6, ".");
+				format = format.Insert(point, ".");
 				format = "{0:" + format + "}";
-				num4 = num4 - num5;
-				num3 *= Math.Pow(10.0, (double)num4);
-				text = string.Format(format, num3);
-				if (num3 >= 0.0)
+				exponent = exponent - prefixExponent;
+				mantissa *= Math.Pow(10.0, exponent);
+				valueText = string.Format(format, mantissa);
+				if (mantissa >= 0.0)
 				{
-					text = "+" + text;
+					valueText = "+" + valueText;
 				}
 			}
 			if (type > 1)
 			{
-				Meas_Data_Buf[type] = text;
-				Meas_Unit_Buf[type] = " " + text3;
+				Meas_Data_Buf[type] = valueText;
+				Meas_Unit_Buf[type] = " " + prefix;
 			}
 			else
 			{
-				Meas_Data_Buf[type] = text;
-				Meas_Unit_Buf[type] = text3 + text2;
+				Meas_Data_Buf[type] = valueText;
+				Meas_Unit_Buf[type] = prefix + unit;
 			}
 		}
 
@@ -1136,7 +1136,7 @@ namespace DMM_Viewer3
 			}
 			catch
 			{
-				MessageBox.Show("Unable to convert", "Error", MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+				MessageBox.Show("Unable to convert", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				text = tempdata;
 			}
 			return text;
@@ -1150,7 +1150,7 @@ namespace DMM_Viewer3
 				MathLoText.Text = TextValueJudge(MathLoText.Text, textTemp, 0);
 				if (MathFuncCbox.Text.Equals("Compare") && double.Parse(MathLoText.Text) >= double.Parse(MathHiText.Text))
 				{
-					MessageBox.Show("LowScale must be less than HighScale", "Error", MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+					MessageBox.Show("LowScale must be less than HighScale", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					MathLoText.Text = textTemp;
 					RefChangeFlag = false;
 				}
