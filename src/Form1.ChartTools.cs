@@ -465,7 +465,7 @@ namespace DMM_Viewer3
         /// </summary>
         private ScottPlot.Plottables.AxisLine GetLineUnderMouse(float x, float y, int type)
         {
-            ScottPlot.Plot plot  = new ScottPlot.Plot();
+            ScottPlot.Plot plot;
             if (type == 1)
             {
                 plot = HistogramPlot.Plot;

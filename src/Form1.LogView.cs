@@ -114,9 +114,9 @@ namespace DMM_Viewer3
 
         private void JudgeTabPageOnOff(int type)
         {
-            // num stays -1 when type is 1 and no header is loaded, and then neither tab set is
+            // file2 stays -1 when type is 1 and no header is loaded, and then neither tab set is
             // changed.
-            int num = -1;
+            int file2 = -1;
 
             if (type == 1) 
             {
@@ -125,11 +125,11 @@ namespace DMM_Viewer3
                     string[] data = LogDataInfoList[3].Split(',');
                     if (data[1].Equals("OFF")) //File2 Off
                     {
-                        num = 0;
+                        file2 = 0;
                     }
                     else 
                     {
-                        num = 1;
+                        file2 = 1;
                     }
         
                 }
@@ -138,23 +138,23 @@ namespace DMM_Viewer3
             {
                 if (FuncCbox2.SelectedIndex == 0) //FUNC2 Off
                 {
-                    num = 0;
+                    file2 = 0;
                 }
                 else 
                 {
-                    num = 1;
+                    file2 = 1;
                 }
             }
 
             // One channel shows the histogram and hides the second Y scale page. The right axis
             // range is reset so a stale File 2 scale does not remain.
-            if (num == 0) //Off
+            if (file2 == 0) //Off
             {
                 HistogramPage.Parent = tabControl2;
                 YScale2Page.Parent = null;
                 TrendChartPlot.Plot.Axes.Right.Range.Reset();
             }
-            else if (num == 1) //On
+            else if (file2 == 1) //On
             {
                 HistogramPage.Parent = null;
                 YScale2Page.Parent = tabControl3;
@@ -196,12 +196,12 @@ namespace DMM_Viewer3
 
                     if (kk == 0)
                     {
-                        yy = Double.Parse((string)yList1[jj]);
+                        yy = Double.Parse(yList1[jj]);
                         Y_File1[jj] = yy;
                     }
                     else
                     {
-                        yy = Double.Parse((string)yList2[jj]);
+                        yy = Double.Parse(yList2[jj]);
                         Y_File2[jj] = yy;
                     }
 
@@ -287,7 +287,7 @@ namespace DMM_Viewer3
 
                 for (jj = 0; jj < yList1.Count; jj++)
                 {
-                    yy = Double.Parse((string)yList1[jj]);
+                    yy = Double.Parse(yList1[jj]);
                     yPoints[jj] = yy;
                 }
 
@@ -451,28 +451,28 @@ namespace DMM_Viewer3
         private void SetLogPageInfo()
         {
             int line = int.Parse(toolStripComboBox1.Text);
-            int num;
+            int pages;
 
 
             // Page count is a ceiling division. Example: 250 rows at 100 per page gives 3 pages,
             // and 0 rows still gives 1 page.
             if (LogDataListCount <= line)
             {
-                num = 1;
+                pages = 1;
             }
             else 
             {
-                num = LogDataListCount / line;
+                pages = LogDataListCount / line;
                 if (LogDataListCount % line != 0) 
                 {
-                    num++;
+                    pages++;
                 }
             }
 
             // Going back to page 1 must happen before LoadListDataToTabPage, which reads the page
             // number from toolStripTextBox1.
             toolStripTextBox1.Text = "1";
-            toolStripLabel3.Text = num.ToString();
+            toolStripLabel3.Text = pages.ToString();
             TrendSizeNum.Value = int.Parse(toolStripComboBox1.Text);
             HistSizeNum.Value = int.Parse(toolStripComboBox1.Text);
         }
@@ -1036,7 +1036,7 @@ namespace DMM_Viewer3
             tmp1 = numericUpDown5.Value * 3600; //Hour
             tmp1 += numericUpDown6.Value * 60;  //Min
 
-            tmp2 = (decimal)GetMinTimerInterval();
+            tmp2 = GetMinTimerInterval();
 
             // This applies only when hours and minutes are both 0. The seconds value is raised to
             // the minimum interval so the timer cannot fire faster than the meter can measure.
@@ -1051,7 +1051,7 @@ namespace DMM_Viewer3
             if (StartFlag == false)
             {
                 decimal tmp;
-                tmp = (decimal)GetMinTimerInterval();
+                tmp = GetMinTimerInterval();
                 // Settings are only changed while logging is stopped. The seconds field is set to
                 // the new minimum, which runs numericUpDown7_ValueChanged.
                 numericUpDown7.Value = tmp / 1000;

@@ -21,17 +21,9 @@ namespace DMM_Viewer3
             int i;
             string IReadstr;
 
-            string timeStr = null;
-
             bool FuncBothFlag = false;
 
             if (flag == false) return;
-
-            DateTime exeStart;
-            DateTime exeEnd;
-            TimeSpan exeTimeSpan;
-
-            exeStart = DateTime.Now;
 
             if (mbSession != null)
             {
@@ -162,8 +154,6 @@ namespace DMM_Viewer3
                             // EndCondionJudge may call the stop handler. It runs after the reading
                             // is saved, so the last reading is always logged.
                             EndCondionJudge(1); //Judge End condition is uesr define or not
-
-                            timeStr = "Measuring執行時間: ";
                             break;
 
                         case 2: //Convert parameter
@@ -191,7 +181,6 @@ namespace DMM_Viewer3
                             }//foreach (var ...)
 
                             ParaSetFlag = false;
-                            timeStr = "ParaSet執行時間: ";
                             break;
 
                         case 3: //Read parameter
@@ -337,9 +326,6 @@ namespace DMM_Viewer3
                     StoptoolStripButton6_Click(null,null);
                 }//END try
             } // using (var rm ...)
-
-            exeEnd = DateTime.Now;
-            exeTimeSpan = exeEnd - exeStart;
         }//END SCPI_Communication
 
         private void timer2_Tick(object sender, EventArgs e)

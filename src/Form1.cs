@@ -1101,9 +1101,9 @@ namespace DMM_Viewer3
         private void loadToolStripMenuItem_Click(object sender, EventArgs e)
         {
             int index = 0;
-            string str1;
-            string str2;
-            List<string> str3 = new List<string>();
+            string fileName;
+            string line;
+            List<string> lines = new List<string>();
 
             // Loading is refused while a run is active, and it needs an instrument connection
             // because the loaded settings are sent to the meter.
@@ -1123,29 +1123,29 @@ namespace DMM_Viewer3
                     if (openFileDialog1.FileName != "")
                     {
                         // Set file name
-                        str1 = openFileDialog1.FileName.ToString();
+                        fileName = openFileDialog1.FileName;
 
                         // Open settings file 
-                        StreamReader sr = new StreamReader(str1);
-                        while ((str2 = sr.ReadLine()) != null)
+                        StreamReader sr = new StreamReader(fileName);
+                        while ((line = sr.ReadLine()) != null)
                         {
-                            str3.Add(str2);
+                            lines.Add(line);
                         }
                         sr.Close();
                     }
 
                     // Check the number of lines
-                    if (str3.Count > 0)
+                    if (lines.Count > 0)
                     {
                         // The first line of a .sav file is a header and is dropped. The 30 lines
                         // left must match the 30 slots of Para_SetData_Buf, and any other count is
                         // rejected.
-                        str3.RemoveAt(0);
+                        lines.RemoveAt(0);
                     }
-                    if (str3.Count == 30)
+                    if (lines.Count == 30)
                     {
                         // Transmission to buffer
-                        foreach (string p in str3)
+                        foreach (string p in lines)
                         {
                             Para_SetData_Buf[index] = p;
                             index++;
