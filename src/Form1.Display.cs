@@ -1025,17 +1025,17 @@ namespace DMM_Viewer3
 
 		private void pictureBox1_Paint(object sender, PaintEventArgs e)
 		{
-			int num = 8;
-			Rectangle rect = new Rectangle(1, 1, pictureBox1.Width - 2, 90);
-			Rectangle rect2 = new Rectangle(1, 91, pictureBox1.Width - 2, 90);
-			Rectangle rect3 = new Rectangle(pictureBox1.Width - 60, rect.Bottom - 20 - 5, 50, 20);
-			Rectangle rect4 = new Rectangle(pictureBox1.Width - 60, rect2.Bottom - 20 - 5, 50, 20);
-			Rectangle rect5 = new Rectangle(1, 181, pictureBox1.Width - 2, 20);
-			Rectangle layoutRectangle = new Rectangle(6, 7, 30, 16);
-			Rectangle layoutRectangle2 = new Rectangle(6, rect2.Y + 7, 30, 16);
-			Rectangle rect6 = new Rectangle(1, pictureBox1.Height - 1 - 120, pictureBox1.Width - 2, 120);
-			Rectangle statRect = new Rectangle(rect6.X + 20, rect6.Y + 15, pictureBox1.Width - (rect6.X + 20), 20);
-			Rectangle layoutRectangle3 = default(Rectangle);
+			int panelRadius = 8;
+			Rectangle valueRect1 = new Rectangle(1, 1, pictureBox1.Width - 2, 90);
+			Rectangle valueRect2 = new Rectangle(1, 91, pictureBox1.Width - 2, 90);
+			Rectangle unitRect1 = new Rectangle(pictureBox1.Width - 60, valueRect1.Bottom - 20 - 5, 50, 20);
+			Rectangle unitRect2 = new Rectangle(pictureBox1.Width - 60, valueRect2.Bottom - 20 - 5, 50, 20);
+			Rectangle countRect = new Rectangle(1, 181, pictureBox1.Width - 2, 20);
+			Rectangle tagRect1 = new Rectangle(6, 7, 30, 16);
+			Rectangle tagRect2 = new Rectangle(6, valueRect2.Y + 7, 30, 16);
+			Rectangle statPanelRect = new Rectangle(1, pictureBox1.Height - 1 - 120, pictureBox1.Width - 2, 120);
+			Rectangle statRect = new Rectangle(statPanelRect.X + 20, statPanelRect.Y + 15, pictureBox1.Width - (statPanelRect.X + 20), 20);
+			Rectangle textRect;
 			StringFormat stringFormat = new StringFormat();
 			stringFormat.Alignment = StringAlignment.Center;
 			stringFormat.LineAlignment = StringAlignment.Center;
@@ -1043,70 +1043,70 @@ namespace DMM_Viewer3
 			graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 			Pen pen = new Pen(Color.Orange, 1f);
 			Font font = new Font("Arial", 9f);
-			graphics.DrawPath(pen, GetRectPath(rect.X, rect.Y, rect.Width, rect.Height, num));
-			graphics.DrawPath(pen, GetRectPath(rect2.X, rect2.Y, rect2.Width, rect2.Height, num));
-			graphics.DrawPath(pen, GetRectPath(rect5.X, rect5.Y, rect5.Width, rect5.Height, num - 3));
-			graphics.DrawPath(pen, GetRectPath(rect6.X, rect6.Y, rect6.Width, rect6.Height, num));
+			graphics.DrawPath(pen, GetRectPath(valueRect1.X, valueRect1.Y, valueRect1.Width, valueRect1.Height, panelRadius));
+			graphics.DrawPath(pen, GetRectPath(valueRect2.X, valueRect2.Y, valueRect2.Width, valueRect2.Height, panelRadius));
+			graphics.DrawPath(pen, GetRectPath(countRect.X, countRect.Y, countRect.Width, countRect.Height, panelRadius - 3));
+			graphics.DrawPath(pen, GetRectPath(statPanelRect.X, statPanelRect.Y, statPanelRect.Width, statPanelRect.Height, panelRadius));
 			pen.Color = Color.Black;
 			int radius = 3;
-			graphics.DrawPath(pen, GetRectPath(layoutRectangle.X, layoutRectangle.Y, layoutRectangle.Width, layoutRectangle.Height, radius));
-			graphics.DrawString("1ST", font, Brushes.Black, layoutRectangle, stringFormat);
-			layoutRectangle.X += layoutRectangle.Width + 3;
-			layoutRectangle.Width = 80;
-			string text;
+			graphics.DrawPath(pen, GetRectPath(tagRect1.X, tagRect1.Y, tagRect1.Width, tagRect1.Height, radius));
+			graphics.DrawString("1ST", font, Brushes.Black, tagRect1, stringFormat);
+			tagRect1.X += tagRect1.Width + 3;
+			tagRect1.Width = 80;
+			string funcText;
 			if (FuncCbox1.Text.Equals("None"))
 			{
-				text = "Off";
+				funcText = "Off";
 			}
 			else
 			{
-				text = FuncCbox1.Text;
+				funcText = FuncCbox1.Text;
 			}
 			stringFormat.Alignment = StringAlignment.Near;
-			graphics.DrawString(text, font, Brushes.Black, layoutRectangle, stringFormat);
+			graphics.DrawString(funcText, font, Brushes.Black, tagRect1, stringFormat);
 			stringFormat.Alignment = StringAlignment.Center;
-			graphics.DrawPath(pen, GetRectPath(layoutRectangle2.X, layoutRectangle2.Y, layoutRectangle2.Width, layoutRectangle2.Height, radius));
-			graphics.DrawString("2ND", font, Brushes.Black, layoutRectangle2, stringFormat);
-			layoutRectangle2.X += layoutRectangle2.Width + 3;
-			layoutRectangle2.Width = 80;
-			text = FuncCbox2.Text;
+			graphics.DrawPath(pen, GetRectPath(tagRect2.X, tagRect2.Y, tagRect2.Width, tagRect2.Height, radius));
+			graphics.DrawString("2ND", font, Brushes.Black, tagRect2, stringFormat);
+			tagRect2.X += tagRect2.Width + 3;
+			tagRect2.Width = 80;
+			funcText = FuncCbox2.Text;
 			stringFormat.Alignment = StringAlignment.Near;
-			graphics.DrawString(text, font, Brushes.Black, layoutRectangle2, stringFormat);
+			graphics.DrawString(funcText, font, Brushes.Black, tagRect2, stringFormat);
 			font = new Font("Droid Sans Mono Slashed", 25f);
 			stringFormat.Alignment = StringAlignment.Center;
-			graphics.DrawString(Meas_Data_Buf[0], font, Brushes.Black, rect, stringFormat);
+			graphics.DrawString(Meas_Data_Buf[0], font, Brushes.Black, valueRect1, stringFormat);
 			font = new Font("Arial", 11f);
 			stringFormat.Alignment = StringAlignment.Near;
-			graphics.DrawString(Meas_Unit_Buf[0], font, Brushes.Black, rect3, stringFormat);
+			graphics.DrawString(Meas_Unit_Buf[0], font, Brushes.Black, unitRect1, stringFormat);
 			if (FuncCbox2.SelectedIndex > 0)
 			{
 				font = new Font("Droid Sans Mono Slashed", 25f);
 				stringFormat.Alignment = StringAlignment.Center;
-				graphics.DrawString(Meas_Data_Buf[1], font, Brushes.Black, rect2, stringFormat);
+				graphics.DrawString(Meas_Data_Buf[1], font, Brushes.Black, valueRect2, stringFormat);
 				font = new Font("Arial", 11f);
 				stringFormat.Alignment = StringAlignment.Near;
-				graphics.DrawString(Meas_Unit_Buf[1], font, Brushes.Black, rect4, stringFormat);
+				graphics.DrawString(Meas_Unit_Buf[1], font, Brushes.Black, unitRect2, stringFormat);
 			}
 			font = new Font("Arial", 9f);
 			stringFormat.Alignment = StringAlignment.Center;
-			layoutRectangle3 = rect5;
-			layoutRectangle3.Width = 70;
-			graphics.DrawString("LogCount:", font, Brushes.Black, layoutRectangle3, stringFormat);
-			layoutRectangle3.X += layoutRectangle3.Width;
-			layoutRectangle3.Width = pictureBox1.Width - 1 - layoutRectangle3.X;
-			graphics.DrawString(LogDataTotalCount.ToString(), font, Brushes.Black, layoutRectangle3, stringFormat);
+			textRect = countRect;
+			textRect.Width = 70;
+			graphics.DrawString("LogCount:", font, Brushes.Black, textRect, stringFormat);
+			textRect.X += textRect.Width;
+			textRect.Width = pictureBox1.Width - 1 - textRect.X;
+			graphics.DrawString(LogDataTotalCount.ToString(), font, Brushes.Black, textRect, stringFormat);
 			if (FuncCbox2.SelectedIndex == 0 && checkBox1.Checked)
 			{
 				font = new Font("Droid Sans Mono Slashed", 12f);
 				stringFormat.Alignment = StringAlignment.Near;
-				layoutRectangle3 = statRect;
-				graphics.DrawString("Minimum: " + Meas_Data_Buf[2] + Meas_Unit_Buf[2], font, Brushes.Black, layoutRectangle3, stringFormat);
-				layoutRectangle3.Y += 25;
-				graphics.DrawString("Maximum: " + Meas_Data_Buf[3] + Meas_Unit_Buf[3], font, Brushes.Black, layoutRectangle3, stringFormat);
-				layoutRectangle3.Y += 25;
-				graphics.DrawString("Average: " + Meas_Data_Buf[4] + Meas_Unit_Buf[4], font, Brushes.Black, layoutRectangle3, stringFormat);
-				layoutRectangle3.Y += 25;
-				graphics.DrawString("Count  : " + LogDataTotalCount.ToString(), font, Brushes.Black, layoutRectangle3, stringFormat);
+				textRect = statRect;
+				graphics.DrawString("Minimum: " + Meas_Data_Buf[2] + Meas_Unit_Buf[2], font, Brushes.Black, textRect, stringFormat);
+				textRect.Y += 25;
+				graphics.DrawString("Maximum: " + Meas_Data_Buf[3] + Meas_Unit_Buf[3], font, Brushes.Black, textRect, stringFormat);
+				textRect.Y += 25;
+				graphics.DrawString("Average: " + Meas_Data_Buf[4] + Meas_Unit_Buf[4], font, Brushes.Black, textRect, stringFormat);
+				textRect.Y += 25;
+				graphics.DrawString("Count  : " + LogDataTotalCount.ToString(), font, Brushes.Black, textRect, stringFormat);
 			}
 		}
 
