@@ -117,8 +117,8 @@ namespace DMM_Viewer3
             int[] models = { 8341, 8342, 8351, 8352, 9041, 9042, 9052 };
             int[] ids = { 11, 12, M_8351, M_8352, M_9041, M_9042, M_9052 };
 
-            Form2 c = new Form2();
-            if (c.ShowDialog(this) != DialogResult.OK)
+            Form2 connectForm = new Form2();
+            if (connectForm.ShowDialog(this) != DialogResult.OK)
             {
                 return;
             }

@@ -60,18 +60,18 @@ namespace DMM_Viewer3
                 // started or running.
                 if (callform4count > 2 && StartFlag == false && RunFlag == false)
                 {
-                    Form4 m = new Form4();
-                    m.ShowDialog(this);
-                    m.Dispose();
+                    Form4 meterConsole = new Form4();
+                    meterConsole.ShowDialog(this);
+                    meterConsole.Dispose();
                 }
             }
         }
 
         private void LogPathToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form5 k = new Form5();
-            k.ShowDialog(this);
-            k.Dispose();
+            Form5 logPathForm = new Form5();
+            logPathForm.ShowDialog(this);
+            logPathForm.Dispose();
 
             // An empty saved path is ignored; paths are rebuilt only when the folder actually
             // changed.
